@@ -1,0 +1,12 @@
+namespace M_ArabicMusnad_Dictionary
+{
+    public class Inscription
+    {
+        public string number { get; set; }
+        
+        public string hints { get; set; }
+
+
+
+    }
+}
