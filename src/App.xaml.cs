@@ -50,10 +50,22 @@ public partial class App : Application
         translator.SetCurrentCulture(new System.Globalization.CultureInfo(_mySettings.sprache));
     }
 
-    protected override void OnStart()
+    protected override async void OnStart()
     {
         base.OnStart();
+        _dictionary = await MStrorage.GetEmbeddedXML<List<Word>>("Dictionary.xml");
+        GetSelectedWords();
+        _sentences = await MStrorage.GetEmbeddedXML<List<Sentence>>("Sentences.xml");
 
+        if (!string.IsNullOrEmpty(_mySettings.startPage) && _mySettings.startPage != "Welcome")
+        {
+            await Shell.Current.GoToAsync($"///{_mySettings.startPage}");
+        }
+        if (_mySettings.firstStart)
+        {
+            _mySettings.firstStart = false;
+            await Shell.Current.DisplayAlert(GetResxText("welcome"), GetResxText("firstStart"), GetResxText("ok"), SetFlowDirection());
+        }
     }
 
     protected override void OnSleep()

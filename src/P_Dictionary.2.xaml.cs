@@ -1,5 +1,6 @@
 using banditoth.MAUI.Multilanguage;
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Layouts;
 using Microsoft.Maui.Storage;
@@ -20,7 +21,7 @@ public partial class P_Dictionary : ContentPage
     static Rect screenSize = new Rect(0, 0, 1080, 2200);
     static bool swiped = false;
 
-    private Details? details;
+    private Word? details;
 
     private Grid Grd_Page;
     private ColumnDefinition col01;
@@ -36,7 +37,7 @@ public partial class P_Dictionary : ContentPage
 
     //=========================
     #region Properties
-    public Details? SelectedItem
+    public Word? SelectedItem
     {
 
         get => details;
@@ -53,23 +54,8 @@ public partial class P_Dictionary : ContentPage
 
     #endregion
 
-    //=================================================================
-    #region Konstructor
-
-    public P_Dictionary()
-    {
-
-        InitializeComponent();
-    }
-
-    #endregion
     //==========================================================================
     #region Life Cycles
-
-    protected override void OnAppearing()
-    {
-        base.OnAppearing();
-    }
 
     protected override void OnDisappearing()
     {    
@@ -179,218 +165,7 @@ public partial class P_Dictionary : ContentPage
             StLy_filterChoices.IsVisible = true;
      }
 
-    private static IEnumerable<object> FilterAttrWords(string namen, string attr)
-    {
-        PropertyInfo? prop;
-        StringBuilder sb = new StringBuilder();
-        
-
-        foreach (Details wdetails in GlobeVar.allDetails.Where(wp => wp != null))
-        {
-            
-            if (namen.Length == 0)
-                continue;
-
-            prop = typeof(Details).GetProperty(attr);
-            object? obj = prop?.GetValue(wdetails);
-            if (obj == null)
-                continue;
-            if (Regex.IsMatch(obj.ToString(), namen, RegexOptions.IgnoreCase))
-            {
-                if (sb.Length > 0 && !sb.ToString().EndsWith('\n'))
-                    sb.Append(", ");
-                if (attr == "wordType")
-                    sb.Append(AppResources.ResourceManager.GetString(obj.ToString() + "|", CultureInfo.CurrentCulture));
-                else
-                    sb.Append(wdetails.listedWordAr + " - " + wdetails.mainWordAr + " : [" + obj.ToString() + "]");
-                sb.Append("(" + wdetails.mainWordAr + ")\n");
-
-            }
-        }
-        GlobeVar.allDetails = GetSelectetWordFrom(sb.ToString());       
-        return GlobeVar.allWords;
-    }
-
-    private static IEnumerable<object> GetWordsStartWith(string wspam)
-    {
-
-
-        if (wspam.Length == 0)
-            return GlobeVar.allWords;
-
-        string[] wStrArray = wspam.Split('\n');
-        string sb = "";
-        foreach (string w in wStrArray)
-        {
-            foreach (string wrd in GlobeVar.allWords)
-            {
-                if (Regex.IsMatch(wrd, "^" + w, RegexOptions.IgnoreCase))
-                {
-                    sb += " " + wrd.Replace(w, "") ;
-                    if (DeviceInfo.Current.Platform != DevicePlatform.WinUI)
-                    {
-                        sb += "\n";
-                    }
-                }
-            }
-        }
-        return sb.Split('\n');
-    }
-    private static List<Details> GetSelectetWordFrom(string typeListe)
-    {
-
-
-        if (typeListe.Length == 0)
-            return GlobeVar.allDetails;
-
-        string[] typeArray = typeListe.Split('(');
-        int listlength = typeArray.Length-1;
-        List<Details> selectedD = new List<Details>();
-        for (int i = listlength;i>0;i--)
-            foreach (Details wDet in GlobeVar.allDetails.Where(wp => wp != null))
-            {
-                if (typeArray[i].Length<1)
-                    continue;
-                string t = typeArray[i].Split(')')[0];
-                if (Regex.IsMatch(wDet.mainWordAr, t, RegexOptions.IgnoreCase))
-                {
-                    selectedD.Add(wDet);
-                }
-
-            }
-        selectedD.Reverse();
-        return selectedD.ToList();
-    }
-
     #endregion
-
-    #region Event-Handlers
-
-    #region Navigation+Events
-
-
-    private void Grd_Page_SizeChanged(object? sender, EventArgs e)
-    {
-        ChangeLayout(Grd_Page.Width,Grd_Page.Height);
-    }
-
-    #endregion
-
-    #endregion
-
-    #endregion
-
-    private void Btn_ShowStLy_Clicked(object? sender, EventArgs? e)
-    {
-        if (DeviceInfo.Current.Platform == DevicePlatform.WinUI)
-        {
-            ChangeLayout(Grd_Page.Width, Grd_Page.Height);
-            return;
-        }
-    }
-
-    private void Pkr_Filter_SelectedIndexChanged(object? sender, EventArgs e)
-    {
-        if (Pkr_Filter.SelectedIndex == 0)
-            return;
-        if (Pkr_Filter.SelectedItem != null && SBar_filter.Text != null)
-        {
-            bool flag;
-            if (flag = SBar_filter.Text.Length > 0)
-            {
-                GlobeVar.allWords = (IEnumerable<string>)FilterAttrWords(SBar_filter.Text, Pkr_Filter.SelectedItem.ToString());
-            }
-            else
-            {
-                GlobeVar.allWords = (List<string>)new List<string>();
-                foreach (Details wDet in GlobeVar.allDetails.Where(wp => wp != null))
-                {
-                    ((List<string>)GlobeVar.allWords).Add(wDet.listedWordAr);
-                }
-            }
-        }
-    }
-
-    private void Pkr_FilterType_SelectedIndexChanged(object? sender, EventArgs e)
-    {
-        if (Pkr_FilterType.SelectedIndex > 0 && SBar_filter.Text?.Length > 0)
-        {
-            GlobeVar.allWords = (IEnumerable<string>)FilterAttrWords(SBar_filter.Text.Trim(), Pkr_FilterType.SelectedIndex.ToString());
-        }
-
-        else
-        if (Pkr_FilterType.SelectedIndex == 0)
-        {
-            GlobeVar.allWords = (List<string>)new List<string>();
-            foreach (Details wDet in GlobeVar.allDetails.Where(wp => wp != null))
-            {
-                ((List<string>)GlobeVar.allWords).Add(wDet.listedWordAr);
-            }
-        }
-        else
-            ColV_Dictionary.ItemsSource = GetSelectetWordFrom((SBar_filter.Text ?? "").Trim());
-    }
-
-    private void SBar_filter_TextChanged(object? sender, TextChangedEventArgs e)
-    {
-        if (e.NewTextValue == null)
-            return;
-        var vSBar_filter = (SearchBar)sender!;
-        if (vSBar_filter.Text == null)
-            return;
-        vSBar_filter.BackgroundColor = Pkr_Filter.BackgroundColor;
-        if (Pkr_Filter.SelectedIndex == 0 )
-        {
-            ColV_Dictionary.ItemsSource = (vSBar_filter.Text.Length > 0 ? GlobeVar.allWords = GetWordsStartWith(vSBar_filter.Text.Trim()) : GlobeVar.allWords);
-        }
-        else
-            if (Pkr_Filter.SelectedIndex > 0 )
-        {
-            ColV_Dictionary.ItemsSource = (vSBar_filter.Text.Length > 0 ? GlobeVar.allWords = FilterAttrWords(vSBar_filter.Text.Trim(), Pkr_Filter.SelectedItem.ToString()) : GlobeVar.allWords);
-        }
-        else
-            ColV_Dictionary.ItemsSource = GetSelectetWordFrom(SBar_filter.Text.Trim());
-    }
-
-    #region Navigation
-
-
-    private void ColV_Dictionary_SelectionChanged(object? sender, SelectionChangedEventArgs e)
-    {
-        
-        if (DeviceInfo.Current.Platform != DevicePlatform.WinUI)
-        {
-            if (e.CurrentSelection.Count > 0)
-                ColV_Dictionary.ItemsSource = GetSelectetWordFrom(e.CurrentSelection[0]+"\n");
-        }
-        else
-        {
-            ColV_Dictionary.ItemsSource = GetSelectetWordFrom((SBar_filter.Text ?? "").Trim());
-        }
-    }
-
-
-
-
-    #endregion
-
-    #region Deteils
-
-    private async void Deteils_Swiped(object? sender, SwipedEventArgs e)
-    {
-        if (DeviceInfo.Current.Platform != DevicePlatform.WinUI)
-        {
-            if (e.Direction == SwipeDirection.Left)
-            {
-                await Shell.Current.GoToAsync("//Dictionary");
-            }
-            else
-            if (e.Direction == SwipeDirection.Right)
-            {
-                Shell.Current.GoToAsync("//Dictionary/Details").ContinueWith(dTDetails => swiped=true);
-            }
-        }
-    }
 
     #endregion
 
@@ -790,6 +565,33 @@ public partial class P_Dictionary : ContentPage
         Grd_Page.Children.Add(Grd_Menue);
 
         Content = Grd_Page;
+
+        // As a XAML page does for x:Name: the page's name scope holds its controls under their field names.
+        NameScope pageScope = new NameScope();
+        NameScope.SetNameScope(this, pageScope);
+        foreach ((string name, object control) in new (string, object)[] { (nameof(Grd_Page), Grd_Page), (nameof(col01), col01),
+            (nameof(SLY_Details), SLY_Details), (nameof(Grd_Menue), Grd_Menue), (nameof(SBar_filter), SBar_filter),
+            (nameof(StLy_filterChoices), StLy_filterChoices), (nameof(Pkr_Filter), Pkr_Filter),
+            (nameof(Pkr_FilterType), Pkr_FilterType), (nameof(ColV_Dictionary), ColV_Dictionary) })
+        {
+            ((INameScope)pageScope).RegisterName(name, control);
+            if (control is Element element && element.StyleId == null)
+                element.StyleId = name;
+        }
+        ColV_Dictionary.ItemTemplate = new DataTemplate(() => new ab(new object[] { grid_Menue, Grd_Menue, Grd_Page, this }, pageScope).LoadDataTemplate());
+    }
+
+    private sealed partial class ab
+    {
+        private readonly object[] parentValues;
+        private readonly NameScope _scope273, _scope267, _scope203, _scope199, _scope18, _scope0;
+
+        // parentValues: the list's ancestors up to the page, innermost first; the outer name scopes are all the page's.
+        internal ab(object[] parentValues, NameScope pageScope)
+        {
+            this.parentValues = parentValues;
+            _scope273 = _scope267 = _scope203 = _scope199 = _scope18 = _scope0 = pageScope;
+        }
     }
 
     #endregion

@@ -5,6 +5,8 @@ namespace M_ArabicMusnad_Dictionary;
 public partial class P_Dictionary : ContentPage
 {
     double width;
+    string _filter;
+    bool ignorSizeChange;
     public P_Dictionary()
     {
         InitializeComponent();

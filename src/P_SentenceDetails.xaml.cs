@@ -1,5 +1,3 @@
-using M_ArabicMusnad_Dictionary.Models;
-
 namespace M_ArabicMusnad_Dictionary {
     public partial class P_SentenceDetails: ContentPage {
 

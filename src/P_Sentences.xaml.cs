@@ -1,4 +1,3 @@
-using banditoth.MAUI.Multilanguage.Extensions;
 namespace M_ArabicMusnad_Dictionary;
 
 

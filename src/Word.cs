@@ -32,7 +32,7 @@ namespace M_ArabicMusnad_Dictionary
             set
             {
                 this.p_selected = value;
-                this.OnPropertyChanged("selected");
+                this.OnPropertyChanged("isSelected");
             }
 
         }

@@ -5,10 +5,10 @@ using System.Text;
 
 namespace M_ArabicMusnad_Dictionary
 {
-    public class XMethoden
+    public static class XMethoden
     {
 
-        internal static string RemoveDiacritics(string text) =>
+        internal static string RemoveDiacritics(this string text) =>
      string.Concat(
          from c in text.Normalize(NormalizationForm.FormD)
          let uc = char.GetUnicodeCategory(c)

@@ -1,0 +1,9 @@
+namespace M_ArabicMusnad_Dictionary;
+
+public partial class P_Welcome : ContentPage
+{
+    public P_Welcome()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,159 @@
+// Stand-in for the phone's MAUI platform layer: what a plain net10.0 build of MAUI leaves unimplemented.
+using System.Globalization;
+using System.Reflection;
+using System.Text.Json;
+using Microsoft.Maui.Controls.Internals;
+using Microsoft.Maui.Dispatching;
+using Microsoft.Maui.Handlers;
+
+namespace MauiHost;
+
+/// <summary>Runs dispatched work at once on the host's one thread.</summary>
+sealed class HostDispatcher : IDispatcher, IDispatcherProvider
+{
+    public bool IsDispatchRequired => false;
+
+    public bool Dispatch(Action action)
+    {
+        action();
+        return true;
+    }
+
+    public bool DispatchDelayed(TimeSpan delay, Action action) => Dispatch(action);
+
+    public IDispatcherTimer CreateTimer() => new HostTimer();
+
+    public IDispatcher GetForCurrentThread() => this;
+
+    sealed class HostTimer : IDispatcherTimer
+    {
+        Timer timer;
+        public TimeSpan Interval { get; set; }
+        public bool IsRepeating { get; set; } = true;
+        public bool IsRunning => timer != null;
+        public event EventHandler Tick;
+
+        public void Start() => timer ??= new Timer(_ =>
+        {
+            if (!IsRepeating) Stop();
+            Tick?.Invoke(this, EventArgs.Empty);
+        }, null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
+
+        public void Stop()
+        {
+            timer?.Dispose();
+            timer = null;
+        }
+    }
+}
+
+/// <summary>Preferences kept in a JSON file in the app-data folder, so they survive a restart.</summary>
+sealed class FilePreferences(string file) : IPreferences
+{
+    readonly Dictionary<string, string> values = File.Exists(file)
+        ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file)) : new();
+
+    static string Key(string key, string sharedName) => sharedName == null ? key : sharedName + "/" + key;
+
+    public bool ContainsKey(string key, string sharedName = null) => values.ContainsKey(Key(key, sharedName));
+
+    public void Remove(string key, string sharedName = null)
+    {
+        values.Remove(Key(key, sharedName));
+        Save();
+    }
+
+    public void Clear(string sharedName = null)
+    {
+        foreach (var key in values.Keys.Where(k => sharedName == null ? !k.Contains('/') : k.StartsWith(sharedName + "/")).ToList())
+            values.Remove(key);
+        Save();
+    }
+
+    public void Set<T>(string key, T value, string sharedName = null)
+    {
+        if (value == null)
+            values.Remove(Key(key, sharedName));
+        else
+            values[Key(key, sharedName)] = Convert.ToString(value, CultureInfo.InvariantCulture);
+        Save();
+    }
+
+    public T Get<T>(string key, T defaultValue, string sharedName = null)
+        => values.TryGetValue(Key(key, sharedName), out var value)
+            ? (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture) : defaultValue;
+
+    void Save()
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        File.WriteAllText(file, JsonSerializer.Serialize(values));
+    }
+}
+
+/// <summary>The app package: the app's Resources/Raw files, copied beside the host as Raw/.</summary>
+sealed class PackageFileSystem(string appData) : IFileSystem
+{
+    static string PackageFile(string name) => Path.Combine(AppContext.BaseDirectory, "Raw", name);
+
+    public string CacheDirectory => Path.Combine(appData, "cache");
+    public string AppDataDirectory => appData;
+    public Task<Stream> OpenAppPackageFileAsync(string filename) => Task.FromResult<Stream>(File.OpenRead(PackageFile(filename)));
+    public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(File.Exists(PackageFile(filename)));
+}
+
+/// <summary>Named font sizes of a phone (FontSize="Medium" and Device.GetNamedSize).</summary>
+sealed class FontNamedSizes : IFontNamedSizeService
+{
+    public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+    {
+        NamedSize.Micro => 10,
+        NamedSize.Small => 14,
+        NamedSize.Medium => 17,
+        NamedSize.Large => 22,
+        NamedSize.Body => 16,
+        NamedSize.Caption => 12,
+        NamedSize.Header => 14,
+        NamedSize.Subtitle => 16,
+        NamedSize.Title => 24,
+        _ => 14,
+    };
+}
+
+/// <summary>A handler that carries the MauiContext; the host draws nothing natively.</summary>
+sealed class HostViewHandler(IMauiContext context) : ViewHandler<IView, object>(new PropertyMapper<IView, HostViewHandler>())
+{
+    public void Attach(VisualElement view)
+    {
+        SetMauiContext(context);
+        view.Handler = this;
+    }
+
+    protected override object CreatePlatformView() => new object();
+}
+
+sealed class HostWindowHandler(IMauiContext context) : ElementHandler<IWindow, object>(new PropertyMapper<IWindow, HostWindowHandler>())
+{
+    public void Attach(Window window)
+    {
+        SetMauiContext(context);
+        window.Handler = this;
+    }
+
+    protected override object CreatePlatformElement() => new object();
+}
+
+static class Platform
+{
+    /// <summary>Installs the platform services before the app is built.</summary>
+    public static void Install(string appData)
+    {
+        DispatcherProvider.SetCurrent(new HostDispatcher());
+        // MAUI has no public setter for Preferences.Default and FileSystem.Current: set their internal
+        // default implementation by reflection.
+        typeof(Preferences).GetField("defaultImplementation", BindingFlags.NonPublic | BindingFlags.Static)
+            .SetValue(null, new FilePreferences(Path.Combine(appData, "preferences.json")));
+        typeof(FileSystem).GetField("currentImplementation", BindingFlags.NonPublic | BindingFlags.Static)
+            .SetValue(null, new PackageFileSystem(appData));
+        DependencyService.RegisterSingleton<IFontNamedSizeService>(new FontNamedSizes());
+    }
+}

@@ -1,0 +1,3 @@
+// The stand-in phone: reads commands from standard input, prints each page shown.
+MauiHost.PhoneHost host = new(Console.In, Console.Out);
+host.Run();
