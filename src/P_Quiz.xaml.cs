@@ -58,7 +58,7 @@ public partial class P_Quiz : ContentPage
 				}
 			}
 		}
-		if (_quizDaten.Count > 0)
+		if (_quizDaten.Any(l => l.aktiv))
 		{
 			GenerateQuestion();
 		}

@@ -34,7 +34,7 @@ public partial class P_Sentences : ContentPage
         {
             if (!_filter.Contains("سْ")) _filter = _filter.RemoveDiacritics();
             List<Sentence> filteredList = (from s in App._sentences
-                where s.musnadLt.Contains(_filter, StringComparison.InvariantCultureIgnoreCase)
+                where s.musnadLt.RemoveDiacritics().Contains(_filter, StringComparison.InvariantCultureIgnoreCase)
                       || s.musnadAr.Contains(_filter)
                       || s.musnadAr.RemoveDiacritics().Contains(_filter)
                       || s.musnad.Contains(_filter)

@@ -77,7 +77,7 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
                 case "go": Check(Shell.GoToAsync("///" + Arg(words, 1))); break;
                 case "back": Back(); break;
                 case "type": ((InputView)Find(Arg(words, 1))).Text = words.Length > 2 ? words[2] : ""; break;
-                case "tap": Tap(Arg(words, 1)); break;
+                case "tap": Tap(string.Join(" ", words.Skip(1))); break;
                 case "pick": Pick(Find(Arg(words, 1)), int.Parse(Arg(words, 2))); break;
                 case "toggle": Toggle(Find(Arg(words, 1)), words.Length > 2 ? int.Parse(words[2]) : -1); break;
                 case "swipe": Swipe(Arg(words, 1) == "left" ? SwipeDirection.Left : SwipeDirection.Right); break;
@@ -112,7 +112,7 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
     {
         var page = CurrentPage;
         return page.FindByName(name) as Element
-            ?? Descendants(page).FirstOrDefault(e => e.StyleId == name)
+            ?? Descendants(page).FirstOrDefault(e => e.StyleId == name || ButtonName(e) == name)
             ?? throw new InvalidOperationException($"no element named {name} on this page");
     }
 
@@ -234,7 +234,7 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
                     yield return $"{name}switch {(toggle.IsToggled ? "on" : "off")}";
                     continue;
                 case IButton when child is Button or ImageButton:
-                    yield return $"[{child.StyleId ?? (child as Button)?.Text}]";
+                    yield return $"[{child.StyleId ?? ButtonName(child)}]";
                     continue;
                 case CollectionView list:
                     var rows = Items(list);
@@ -247,6 +247,9 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
                 yield return line;
         }
     }
+
+    /// <summary>An unnamed button goes by its text or its image file.</summary>
+    static string ButtonName(Element e) => (e as Button)?.Text ?? ((e as ImageButton)?.Source as FileImageSource)?.File;
 
     static string ItemText(View view) => view is Label label ? label.Text : null;
 
