@@ -16,16 +16,48 @@ static class Phone
         return dir;
     }
 
+    /// <summary>An app started on the phone, driven one command at a time; the answers to the dialogs
+    /// a command opens are given with it.</summary>
+    public sealed class Session
+    {
+        readonly Queue<string> answers = new();
+        readonly StringWriter output = new();
+        readonly PhoneHost host;
+
+        public Session(string phone, params string[] startAnswers)
+        {
+            Reset(phone);
+            host = new PhoneHost(new AnswerReader(answers), output);
+            Do(host.Start, startAnswers);
+        }
+
+        public string Screen { get; private set; }
+
+        public string Do(string command, params string[] dialogAnswers) => Do(() => host.Execute(command), dialogAnswers);
+
+        string Do(Action action, string[] dialogAnswers)
+        {
+            foreach (var answer in dialogAnswers)
+                answers.Enqueue(answer);
+            output.GetStringBuilder().Clear();
+            action();
+            Assert.Empty(answers);
+            return Screen = output.ToString();
+        }
+
+        public void Quit() => host.Stop();
+
+        sealed class AnswerReader(Queue<string> answers) : TextReader
+        {
+            public override string ReadLine() => answers.TryDequeue(out var answer) ? answer : null;
+        }
+    }
+
     /// <summary>Starts the app on the phone, carries out the lines (commands, and the answers to its
     /// dialogs) and quits. Returns the screens: [0] at the start, then one for each command.</summary>
     public static List<string> Run(string phone, params string[] lines)
     {
-        // Each start is a new process on a phone: the app's static state starts empty.
-        foreach (var type in typeof(M_ArabicMusnad_Dictionary.App).Assembly.GetTypes())
-            foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!field.IsLiteral && !field.IsInitOnly && !type.IsDefined(typeof(System.Runtime.CompilerServices.CompilerGeneratedAttribute)))
-                    field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-        Environment.SetEnvironmentVariable(PhoneHost.AppDataVariable, phone);
+        Reset(phone);
         var output = new StringWriter();
         new PhoneHost(new StringReader(string.Join("\n", lines)), output).Run();
         var screens = new List<string> { "" };
@@ -36,6 +68,16 @@ static class Phone
             screens[^1] += line + "\n";
         }
         return screens;
+    }
+
+    /// <summary>Each start is a new process on a phone: the app's static state starts empty.</summary>
+    static void Reset(string phone)
+    {
+        foreach (var type in typeof(M_ArabicMusnad_Dictionary.App).Assembly.GetTypes())
+            foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                if (!field.IsLiteral && !field.IsInitOnly && !type.IsDefined(typeof(System.Runtime.CompilerServices.CompilerGeneratedAttribute)))
+                    field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+        Environment.SetEnvironmentVariable(PhoneHost.AppDataVariable, phone);
     }
 
     /// <summary>A phone on which the app has started once, its welcome dialog answered.</summary>
