@@ -57,7 +57,7 @@ public partial class App : Application
         GetSelectedWords();
         _sentences = await MStrorage.GetEmbeddedXML<List<Sentence>>("Sentences.xml");
 
-        if (!string.IsNullOrEmpty(_mySettings.startPage) && _mySettings.startPage != "Welcome")
+        if (_mySettings.startPage != "Welcome")
         {
             await Shell.Current.GoToAsync($"///{_mySettings.startPage}");
         }

@@ -8,7 +8,7 @@ namespace M_ArabicMusnad_Dictionary
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            if (value == null || App._typeValues == null) { return null; }
+            if (value == null) { return null; }
             var type = value.ToString();
             var lines = App._typeValues.Select(z => z.Trim()).Where(z => z.Length >= 3 && type.Contains(z[..3]));
             return string.Join("\n", lines);

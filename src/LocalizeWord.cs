@@ -8,7 +8,6 @@ namespace M_ArabicMusnad_Dictionary
         // values: arabic, german, english
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            if (values == null || values.Length < 3) { return null; }
             if (App._mySettings.sprache == "ar") return values[0];
             if (App._mySettings.sprache == "de") return values[1];
             return values[2];

@@ -156,7 +156,7 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
     void Toggle(Element element, int row)
     {
         if (element is CollectionView view)
-            element = Descendants(ItemView(view, Items(view)[row])).Prepend(ItemView(view, Items(view)[row])).OfType<Switch>().First();
+            element = Descendants(ItemView(view, Items(view)[row])).OfType<Switch>().First();
         if (element is not Switch toggle)
             throw new InvalidOperationException("toggle takes a switch or a list with switches");
         toggle.IsToggled = !toggle.IsToggled;
@@ -240,7 +240,10 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
                     var rows = Items(list);
                     yield return $"{name}{rows.Count} items";
                     for (int i = 0; i < rows.Count; i++)
-                        yield return $"  {i}. " + string.Join(" | ", Render(ItemView(list, rows[i]), true).Prepend(ItemText(ItemView(list, rows[i]))).Where(s => s != null));
+                    {
+                        var row = ItemView(list, rows[i]);
+                        yield return $"  {i}. " + string.Join(" | ", Render(row, true).Prepend((row as Label)?.Text).Where(s => s != null));
+                    }
                     continue;
             }
             foreach (var line in Render(child, inItem))
@@ -250,8 +253,6 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
 
     /// <summary>An unnamed button goes by its text or its image file.</summary>
     static string ButtonName(Element e) => (e as Button)?.Text ?? ((e as ImageButton)?.Source as FileImageSource)?.File;
-
-    static string ItemText(View view) => view is Label label ? label.Text : null;
 
     internal Task<bool> Alert(Page page, AlertArguments args)
     {
