@@ -19,32 +19,12 @@ sealed class HostDispatcher : IDispatcher, IDispatcherProvider
         return true;
     }
 
+    // The app sets no timers and the host runs on one thread: delayed work runs at once.
     public bool DispatchDelayed(TimeSpan delay, Action action) => Dispatch(action);
 
-    public IDispatcherTimer CreateTimer() => new HostTimer();
+    public IDispatcherTimer CreateTimer() => throw new NotSupportedException("the stand-in phone has no timers");
 
     public IDispatcher GetForCurrentThread() => this;
-
-    sealed class HostTimer : IDispatcherTimer
-    {
-        Timer timer;
-        public TimeSpan Interval { get; set; }
-        public bool IsRepeating { get; set; } = true;
-        public bool IsRunning => timer != null;
-        public event EventHandler Tick;
-
-        public void Start() => timer ??= new Timer(_ =>
-        {
-            if (!IsRepeating) Stop();
-            Tick?.Invoke(this, EventArgs.Empty);
-        }, null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
-
-        public void Stop()
-        {
-            timer?.Dispose();
-            timer = null;
-        }
-    }
 }
 
 /// <summary>Preferences kept in a JSON file in the app-data folder, so they survive a restart.</summary>
