@@ -15,6 +15,9 @@ public class SettingsTests
         Assert.Contains("== الإعدادات ==  [RTL]", screens[5]);
         Assert.Contains("== حول ==  [RTL]", screens[6]);
         Assert.Contains("قاموس صغير لخط المسند", screens[6]);
+        Assert.Equal(FlowDirection.RightToLeft, Shell.Current.FlowDirection);
+        Assert.Equal(new[] { "مرحبا", "القاموس", "الجمل", "النقوش", "الاختبار", "المحلل", "عن التطبيق", "مساعدة" },
+            Shell.Current.Items.Select(i => i.Title));
     }
 
     [Fact]
