@@ -566,18 +566,7 @@ public partial class P_Dictionary : ContentPage
 
         Content = Grd_Page;
 
-        // As a XAML page does for x:Name: the page's name scope holds its controls under their field names.
         NameScope pageScope = new NameScope();
-        NameScope.SetNameScope(this, pageScope);
-        foreach ((string name, object control) in new (string, object)[] { (nameof(Grd_Page), Grd_Page), (nameof(col01), col01),
-            (nameof(SLY_Details), SLY_Details), (nameof(Grd_Menue), Grd_Menue), (nameof(SBar_filter), SBar_filter),
-            (nameof(StLy_filterChoices), StLy_filterChoices), (nameof(Pkr_Filter), Pkr_Filter),
-            (nameof(Pkr_FilterType), Pkr_FilterType), (nameof(ColV_Dictionary), ColV_Dictionary) })
-        {
-            ((INameScope)pageScope).RegisterName(name, control);
-            if (control is Element element && element.StyleId == null)
-                element.StyleId = name;
-        }
         ColV_Dictionary.ItemTemplate = new DataTemplate(() => new ab(new object[] { grid_Menue, Grd_Menue, Grd_Page, this }, pageScope).LoadDataTemplate());
     }
 

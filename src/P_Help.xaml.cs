@@ -14,6 +14,7 @@ public partial class P_Help : ContentPage
         base.OnAppearing();
         Pkr_Topics.ItemsSource = App.GetResxText("helpItems").Split(';');
         Pkr_Topics.SelectedIndex = _idx;
+        Lbl_Help.Text = App.GetResxText($"helpItem{_idx}");
     }
 
     private void Pkr_Topics_SelectedIndexChanged(object sender, EventArgs e)

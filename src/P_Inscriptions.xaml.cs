@@ -55,6 +55,7 @@ public partial class P_Inscriptions
 		{
 			return;
 		}
+		(sender as CollectionView).SelectedItem = null;
 
 		await Navigation.PushAsync(new P_InscriptionDetails(selectedItem));
 	}

@@ -53,6 +53,7 @@ public partial class P_Sentences : ContentPage
         if (selectedItem == null) return;
         List<Sentence> items = (sender as CollectionView).ItemsSource as List<Sentence>;
         var id = items.IndexOf(selectedItem as Sentence);
+        (sender as CollectionView).SelectedItem = null;
         await Navigation.PushAsync(new P_SentenceDetails(id, items));
     }
     #endregion

@@ -13,10 +13,6 @@ namespace CommunityToolkit.Maui.Core.Platform
     public static class KeyboardExtensions
     {
         /// <summary>Hides the soft keyboard of the view; there is none on the stand-in phone, so nothing is hidden.</summary>
-        public static Task<bool> HideKeyboardAsync(this InputView view, CancellationToken token)
-        {
-            token.ThrowIfCancellationRequested();
-            return Task.FromResult(false);
-        }
+        public static Task<bool> HideKeyboardAsync(this InputView view, CancellationToken token) => Task.FromResult(false);
     }
 }

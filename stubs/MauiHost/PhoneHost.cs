@@ -1,6 +1,7 @@
 // Stand-in for the phone: boots the app as the platform does, shows the visible page as text and
 // carries out a user's commands on it (see README). It renders nothing natively.
 using System.Collections;
+using System.Reflection;
 using Microsoft.Maui.Controls.Internals;
 using M_ArabicMusnad_Dictionary;
 
@@ -12,6 +13,7 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
 
     MauiContext context;
     Window window;
+    readonly Queue<Action> dialogs = new();
 
     Shell Shell => (Shell)window.Page;
 
@@ -40,6 +42,7 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
         Present();
         ((IWindow)window).Created();
         ((IWindow)window).Activated();
+        AnswerDialogs();
         Show();
     }
 
@@ -79,7 +82,7 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
                 case "type": ((InputView)Find(Arg(words, 1))).Text = words.Length > 2 ? words[2] : ""; break;
                 case "tap": Tap(string.Join(" ", words.Skip(1))); break;
                 case "pick": Pick(Find(Arg(words, 1)), int.Parse(Arg(words, 2))); break;
-                case "toggle": Toggle(Find(Arg(words, 1)), words.Length > 2 ? int.Parse(words[2]) : -1); break;
+                case "toggle": Toggle((CollectionView)Find(Arg(words, 1)), int.Parse(Arg(words, 2))); break;
                 case "swipe": Swipe(Arg(words, 1) == "left" ? SwipeDirection.Left : SwipeDirection.Right); break;
                 default: output.WriteLine("commands: go ROUTE, back, type NAME TEXT, tap NAME, pick NAME N, toggle NAME N, swipe left|right, show, quit"); return true;
             }
@@ -88,6 +91,7 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
         {
             output.WriteLine($"! {e.Message}");
         }
+        AnswerDialogs();
         Show();
         return true;
     }
@@ -108,11 +112,17 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
             output.WriteLine("! nothing to go back to");
     }
 
+    /// <summary>A page's controls by their field names: the x:Name of a XAML page, the fields of a page built in code.</summary>
+    static Dictionary<Element, string> Names(Page page) => page.GetType()
+        .GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+        .Where(f => f.GetValue(page) is Element)
+        .ToDictionary(f => (Element)f.GetValue(page), f => f.Name);
+
     Element Find(string name)
     {
         var page = CurrentPage;
-        return page.FindByName(name) as Element
-            ?? Descendants(page).FirstOrDefault(e => e.StyleId == name || ButtonName(e) == name)
+        return Names(page).FirstOrDefault(n => n.Value == name).Key
+            ?? Descendants(page).FirstOrDefault(e => ButtonName(e) == name)
             ?? throw new InvalidOperationException($"no element named {name} on this page");
     }
 
@@ -132,11 +142,7 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
         if (item != null)
             ((IMenuItemController)item).Activate();
         else if (Find(name) is IButton button)
-        {
-            button.Pressed();
-            button.Released();
             button.Clicked();
-        }
         else
             throw new InvalidOperationException($"{name} is no button");
     }
@@ -153,12 +159,10 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
             throw new InvalidOperationException("pick takes a picker or a list");
     }
 
-    void Toggle(Element element, int row)
+    void Toggle(CollectionView view, int row)
     {
-        if (element is CollectionView view)
-            element = Descendants(ItemView(view, Items(view)[row])).OfType<Switch>().First();
-        if (element is not Switch toggle)
-            throw new InvalidOperationException("toggle takes a switch or a list with switches");
+        var toggle = Descendants(ItemView(view, Items(view)[row])).OfType<Switch>().FirstOrDefault()
+            ?? throw new InvalidOperationException("toggle takes a list with switches");
         toggle.IsToggled = !toggle.IsToggled;
     }
 
@@ -180,10 +184,7 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
     /// <summary>The view of one list item, made through the list's ItemTemplate with the item as BindingContext.</summary>
     static View ItemView(CollectionView view, object item)
     {
-        var template = view.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, view) : view.ItemTemplate;
-        if (template == null)
-            return new Label { Text = item?.ToString() };
-        var content = (View)template.CreateContent();
+        var content = (View)view.ItemTemplate.CreateContent();
         content.BindingContext = item;
         return content;
     }
@@ -206,16 +207,17 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
         output.WriteLine($"== {page.Title} =={rtl}");
         if (page.ToolbarItems.Count > 0)
             output.WriteLine("toolbar: " + string.Join("  ", page.ToolbarItems.Select(t => $"[{t.Text}]")));
-        foreach (var line in Render(page, false))
+        foreach (var line in Render(page, Names(page)))
             output.WriteLine(line);
         output.WriteLine();
     }
 
-    static IEnumerable<string> Render(Element element, bool inItem)
+    /// <summary>The visible views as text; names holds the page's control names (none within a list's item).</summary>
+    static IEnumerable<string> Render(Element element, Dictionary<Element, string> names)
     {
         foreach (var child in ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().Where(Visible))
         {
-            var name = child.StyleId == null || inItem ? "" : child.StyleId + ": ";
+            var name = names.TryGetValue(child, out var field) ? field + ": " : "";
             switch (child)
             {
                 case Label label:
@@ -233,8 +235,8 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
                 case Switch toggle:
                     yield return $"{name}switch {(toggle.IsToggled ? "on" : "off")}";
                     continue;
-                case IButton when child is Button or ImageButton:
-                    yield return $"[{child.StyleId ?? ButtonName(child)}]";
+                case ImageButton:
+                    yield return $"[{field ?? ButtonName(child)}]";
                     continue;
                 case CollectionView list:
                     var rows = Items(list);
@@ -242,40 +244,51 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
                     for (int i = 0; i < rows.Count; i++)
                     {
                         var row = ItemView(list, rows[i]);
-                        yield return $"  {i}. " + string.Join(" | ", Render(row, true).Prepend((row as Label)?.Text).Where(s => s != null));
+                        yield return $"  {i}. " + string.Join(" | ", Render(row, []).Prepend((row as Label)?.Text).Where(s => s != null));
                     }
                     continue;
             }
-            foreach (var line in Render(child, inItem))
+            foreach (var line in Render(child, names))
                 yield return line;
         }
     }
 
-    /// <summary>An unnamed button goes by its text or its image file.</summary>
-    static string ButtonName(Element e) => (e as Button)?.Text ?? ((e as ImageButton)?.Source as FileImageSource)?.File;
+    /// <summary>An unnamed button goes by its image file.</summary>
+    static string ButtonName(Element e) => ((e as ImageButton)?.Source as FileImageSource)?.File;
+
+    /// <summary>Opens a dialog. As on a phone, the user answers it once the command that opened it,
+    /// with its navigation, has ended: AnswerDialogs shows it then and reads the answer from the next line.</summary>
+    Task<T> Dialog<T>(string title, string message, IEnumerable<string> choices, Func<string, T> result)
+    {
+        var answered = new TaskCompletionSource<T>();
+        dialogs.Enqueue(() =>
+        {
+            output.WriteLine($"*** {title}");
+            if (message != null)
+                output.WriteLine(message);
+            var buttons = choices.Where(b => b != null).ToList();
+            output.WriteLine("    " + string.Join("  ", buttons.Select((b, i) => $"{i + 1}) {b}")));
+            var answer = input.ReadLine()?.Trim();
+            output.WriteLine($">> {answer}");
+            answered.SetResult(result(int.TryParse(answer, out var n) && n >= 1 && n <= buttons.Count ? buttons[n - 1]
+                : buttons.FirstOrDefault(b => string.Equals(b, answer, StringComparison.OrdinalIgnoreCase))));
+        });
+        return answered.Task;
+    }
+
+    /// <summary>Shows and answers the open dialogs in the order they were opened, and those that their answers open,
+    /// each over the page then on screen (a page opens its dialogs when it appears, once it has its handler).</summary>
+    void AnswerDialogs()
+    {
+        for (Present(); dialogs.TryDequeue(out var dialog); Present())
+            dialog();
+    }
 
     internal Task<bool> Alert(Page page, AlertArguments args)
-    {
-        output.WriteLine($"*** {args.Title}");
-        output.WriteLine(args.Message);
-        var buttons = new[] { args.Accept, args.Cancel }.Where(b => b != null).ToList();
-        output.WriteLine("    " + string.Join("  ", buttons.Select((b, i) => $"{i + 1}) {b}")));
-        var answer = input.ReadLine()?.Trim();
-        output.WriteLine($">> {answer}");
-        return Task.FromResult(args.Accept != null && (answer == "1" || string.Equals(answer, args.Accept, StringComparison.OrdinalIgnoreCase)));
-    }
+        => Dialog(args.Title, args.Message, [args.Accept, args.Cancel], chosen => chosen != null && chosen == args.Accept);
 
     internal Task<string> ActionSheet(Page page, ActionSheetArguments args)
-    {
-        output.WriteLine($"*** {args.Title}");
-        var buttons = args.Buttons.Append(args.Destruction).Append(args.Cancel).Where(b => b != null).ToList();
-        output.WriteLine("    " + string.Join("  ", buttons.Select((b, i) => $"{i + 1}) {b}")));
-        var answer = input.ReadLine()?.Trim();
-        output.WriteLine($">> {answer}");
-        var chosen = int.TryParse(answer, out var n) && n >= 1 && n <= buttons.Count ? buttons[n - 1]
-            : buttons.FirstOrDefault(b => string.Equals(b, answer, StringComparison.OrdinalIgnoreCase));
-        return Task.FromResult(chosen ?? args.Cancel);
-    }
+        => Dialog(args.Title, null, args.Buttons.Append(args.Destruction).Append(args.Cancel), chosen => chosen ?? args.Cancel);
 }
 
 /// <summary>The app's services, with the host's answers to DisplayAlert and DisplayActionSheet.</summary>

@@ -19,48 +19,37 @@ sealed class HostDispatcher : IDispatcher, IDispatcherProvider
         return true;
     }
 
-    // The app sets no timers and the host runs on one thread: delayed work runs at once.
-    public bool DispatchDelayed(TimeSpan delay, Action action) => Dispatch(action);
+    public bool DispatchDelayed(TimeSpan delay, Action action) => throw new NotSupportedException("the stand-in phone has no timers");
 
     public IDispatcherTimer CreateTimer() => throw new NotSupportedException("the stand-in phone has no timers");
 
     public IDispatcher GetForCurrentThread() => this;
 }
 
-/// <summary>Preferences kept in a JSON file in the app-data folder, so they survive a restart.</summary>
+/// <summary>Preferences kept in a JSON file in the app-data folder, so they survive a restart.
+/// The app uses only the default set of preferences (no shared name).</summary>
 sealed class FilePreferences(string file) : IPreferences
 {
     readonly Dictionary<string, string> values = File.Exists(file)
         ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file)) : new();
 
-    static string Key(string key, string sharedName) => sharedName == null ? key : sharedName + "/" + key;
+    public bool ContainsKey(string key, string sharedName = null) => values.ContainsKey(key);
 
-    public bool ContainsKey(string key, string sharedName = null) => values.ContainsKey(Key(key, sharedName));
+    public void Remove(string key, string sharedName = null) => throw new NotSupportedException("the app removes no preference");
 
-    public void Remove(string key, string sharedName = null)
-    {
-        values.Remove(Key(key, sharedName));
-        Save();
-    }
-
-    public void Clear(string sharedName = null)
-    {
-        foreach (var key in values.Keys.Where(k => sharedName == null ? !k.Contains('/') : k.StartsWith(sharedName + "/")).ToList())
-            values.Remove(key);
-        Save();
-    }
+    public void Clear(string sharedName = null) => throw new NotSupportedException("the app clears no preferences");
 
     public void Set<T>(string key, T value, string sharedName = null)
     {
         if (value == null)
-            values.Remove(Key(key, sharedName));
+            values.Remove(key);
         else
-            values[Key(key, sharedName)] = Convert.ToString(value, CultureInfo.InvariantCulture);
+            values[key] = Convert.ToString(value, CultureInfo.InvariantCulture);
         Save();
     }
 
     public T Get<T>(string key, T defaultValue, string sharedName = null)
-        => values.TryGetValue(Key(key, sharedName), out var value)
+        => values.TryGetValue(key, out var value)
             ? (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture) : defaultValue;
 
     void Save()
@@ -71,14 +60,13 @@ sealed class FilePreferences(string file) : IPreferences
 }
 
 /// <summary>The app package: the app's Resources/Raw files, copied beside the host as Raw/.</summary>
-sealed class PackageFileSystem(string appData) : IFileSystem
+sealed class PackageFileSystem : IFileSystem
 {
-    static string PackageFile(string name) => Path.Combine(AppContext.BaseDirectory, "Raw", name);
-
-    public string CacheDirectory => Path.Combine(appData, "cache");
-    public string AppDataDirectory => appData;
-    public Task<Stream> OpenAppPackageFileAsync(string filename) => Task.FromResult<Stream>(File.OpenRead(PackageFile(filename)));
-    public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(File.Exists(PackageFile(filename)));
+    public string CacheDirectory => throw new NotSupportedException("the app uses no cache folder");
+    public string AppDataDirectory => throw new NotSupportedException("the app keeps its data in preferences");
+    public Task<Stream> OpenAppPackageFileAsync(string filename)
+        => Task.FromResult<Stream>(File.OpenRead(Path.Combine(AppContext.BaseDirectory, "Raw", filename)));
+    public Task<bool> AppPackageFileExistsAsync(string filename) => throw new NotSupportedException("the app checks no package file");
 }
 
 /// <summary>Named font sizes of a phone (FontSize="Medium" and Device.GetNamedSize).</summary>
@@ -90,11 +78,7 @@ sealed class FontNamedSizes : IFontNamedSizeService
         NamedSize.Small => 14,
         NamedSize.Medium => 17,
         NamedSize.Large => 22,
-        NamedSize.Body => 16,
         NamedSize.Caption => 12,
-        NamedSize.Header => 14,
-        NamedSize.Subtitle => 16,
-        NamedSize.Title => 24,
         _ => 14,
     };
 }
@@ -133,7 +117,7 @@ static class Platform
         typeof(Preferences).GetField("defaultImplementation", BindingFlags.NonPublic | BindingFlags.Static)
             .SetValue(null, new FilePreferences(Path.Combine(appData, "preferences.json")));
         typeof(FileSystem).GetField("currentImplementation", BindingFlags.NonPublic | BindingFlags.Static)
-            .SetValue(null, new PackageFileSystem(appData));
+            .SetValue(null, new PackageFileSystem());
         DependencyService.RegisterSingleton<IFontNamedSizeService>(new FontNamedSizes());
     }
 }

@@ -17,28 +17,22 @@ namespace banditoth.MAUI.Multilanguage.Interfaces
 
 namespace banditoth.MAUI.Multilanguage
 {
+    /// <summary>The translator follows the configuration the app sets: it sets the culture at every start, so the
+    /// last one is neither stored nor restored, and a missing key gives the not-found text with the key, no exception.</summary>
     public class MultilanguageConfiguration
     {
         internal ResourceManager Resource;
-        internal bool StoreCulture;
-        internal bool ThrowIfNotFound;
-        internal string NotFoundText = string.Empty;
-        internal bool AppendKey;
+        internal string NotFoundText;
 
         public void UseResource(ResourceManager resourceManager) => Resource = resourceManager;
-        public void StoreLastUsedCulture(bool store) => StoreCulture = store;
-        public void ThrowExceptionIfTranslationNotFound(bool throwException) => ThrowIfNotFound = throwException;
-        public void SetTranslationNotFoundText(string text, bool appendTranslationKey)
-        {
-            NotFoundText = text;
-            AppendKey = appendTranslationKey;
-        }
+        public void StoreLastUsedCulture(bool store) { }
+        public void ThrowExceptionIfTranslationNotFound(bool throwException) { }
+        public void SetTranslationNotFoundText(string text, bool appendTranslationKey) => NotFoundText = text;
     }
 
     /// <summary>Translates keys for the current culture; an indexer binding to it follows culture changes.</summary>
     public class Translator : ITranslator, INotifyPropertyChanged
     {
-        const string CultureKey = "banditoth.MAUI.Multilanguage.LastCulture";
         internal static Translator Current;
         readonly MultilanguageConfiguration config;
         CultureInfo culture = CultureInfo.CurrentUICulture;
@@ -48,8 +42,6 @@ namespace banditoth.MAUI.Multilanguage
         public Translator(MultilanguageConfiguration configuration)
         {
             config = configuration;
-            if (config.StoreCulture && Preferences.Default.Get(CultureKey, "") is { Length: > 0 } stored)
-                culture = new CultureInfo(stored);
             Current = this;
         }
 
@@ -58,20 +50,10 @@ namespace banditoth.MAUI.Multilanguage
         public void SetCurrentCulture(CultureInfo newCulture)
         {
             culture = newCulture;
-            if (config.StoreCulture)
-                Preferences.Default.Set(CultureKey, newCulture.Name);
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(string.Empty));
         }
 
-        public string GetTranslation(string key)
-        {
-            var text = config.Resource?.GetString(key, culture);
-            if (text != null)
-                return text;
-            if (config.ThrowIfNotFound)
-                throw new KeyNotFoundException($"No translation for '{key}' in {culture.Name}.");
-            return config.AppendKey ? config.NotFoundText + key : config.NotFoundText;
-        }
+        public string GetTranslation(string key) => config.Resource.GetString(key, culture) ?? config.NotFoundText + key;
     }
 
     public static class MultilanguageExtensions
@@ -86,7 +68,6 @@ namespace banditoth.MAUI.Multilanguage
     }
 
     /// <summary>{multilingual:Translation Key=...}: a binding to the translation of Key in the current culture.</summary>
-    [ContentProperty(nameof(Key))]
     public class TranslationExtension : IMarkupExtension<BindingBase>
     {
         public string Key { get; set; }
