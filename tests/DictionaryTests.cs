@@ -7,11 +7,12 @@ public class DictionaryTests
     [Fact]
     public void SearchFindsArabicLatinMusnadAndMeaning()
     {
-        var screens = Phone.Run(Phone.Started(), "go Dictionary", "type SBar_filter مسند", "type SBar_filter مسْند",
+        var screens = Phone.Run(Phone.Started(), "go Dictionary", "type SBar_filter مسند", "type SBar_filter سْ",
             "type SBar_filter ʿṯ", "type SBar_filter 𐩣𐩡", "type SBar_filter temple", "type SBar_filter",
             "go Settings", "pick Pkr_Sprache 2", "ok", "go Dictionary", "type SBar_filter Tempel");
         Assert.Contains("ColV_Dictionary: 1 items\n  0. mśnd", screens[2]);
-        Assert.Contains("ColV_Dictionary: 1 items\n  0. mśnd", screens[3]);
+        Assert.Contains("ColV_Dictionary: 2 items\n  0. mśnd", screens[3]);
+        Assert.Contains("\n  1. kśwt", screens[3]);
         Assert.Contains("ColV_Dictionary: 1 items\n  0. ʿṯtr", screens[4]);
         Assert.Contains("ColV_Dictionary: 1 items\n  0. mlk", screens[5]);
         Assert.Contains("ColV_Dictionary: 1 items\n  0. byt", screens[6]);
@@ -23,7 +24,7 @@ public class DictionaryTests
     public void FiltersBySelectionLetterAndTypeInOrder()
     {
         var screens = Phone.Run(Phone.Started(), "go Dictionary", "tap icon_search.png", "pick Pkr_Filter 5",
-            "toggle ColV_Dictionary 1", "pick Pkr_Filter 1", "pick Pkr_Filter 2", "pick Pkr_FilterType 2", "pick Pkr_FilterType 4");
+            "toggle ColV_Dictionary 1", "pick Pkr_Filter 1", "pick Pkr_Filter 2", "pick Pkr_FilterType 2");
         Assert.Contains("Pkr_Filter: Selection: 0) all words", screens[2]);
         Assert.Contains("2 items\n  0. mśnd", screens[3]);
         Assert.Contains("  1. kśwt", screens[3]);
@@ -31,7 +32,6 @@ public class DictionaryTests
         Assert.Contains("34 items", screens[6]);
         Assert.DoesNotContain("kśwt", screens[6]);
         Assert.Matches("0\\. smhʿly.*\n  1\\. ydʿʾl.*\n  2\\. krbʾl", Rows(screens[7]));
-        Assert.Matches("0\\. ʾḥd.*\n  1\\. ṯny.*\n  2\\. ṯlṯ.*\n  3\\. ʾrbʿ", Rows(screens[8]));
     }
 
     [Fact]

@@ -104,14 +104,15 @@ public class QuizTests
     public void WithoutMarkedWordsTheQuizOffersTheDictionaryOrNothing()
     {
         var quiz = new Phone.Session(Phone.Started());
-        var screen = quiz.Do("go Quiz", "1");
+        var screen = quiz.Do("go Quiz", "2");
+        Assert.Single(Regex.Matches(screen, "No words are marked"));
+        Assert.Contains("== Dictionary ==", screen);
+
+        screen = quiz.Do("go Quiz", "1");
         quiz.Do($"pick CView_Antworten {Question(screen).right}", "2");
         quiz.Do("go Dictionary");
         quiz.Do("tap icon_search.png");
         quiz.Do("pick Pkr_Filter 3");
-
-        screen = quiz.Do("go Quiz", "2");
-        Assert.Contains("== Dictionary ==", screen);
         // the earlier results hold only words no longer marked: no question is asked of them
         screen = quiz.Do("go Quiz", "3");
         Assert.Contains("== Quiz ==", screen);

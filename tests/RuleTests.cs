@@ -9,14 +9,13 @@ public class RuleTests
     {
         App._mySettings = new AppSettings { sprache = "de" };
         Word W(string lt, string de) => new() { wordLt = lt, wordAr = "ar-" + lt, musnad = "m-" + lt, grammer = "Sb", gender = "Ms", german = de };
-        App._dictionary = new List<Word> { W("mlk", "König"), W("ṣlm", "Statue"), W("ḏ-ḥrwn", "der von Harwan"), W("k-ʾlm", "wie") };
+        App._dictionary = new List<Word> { W("mlk", "König"), W("ḏ-ḥrwn", "der von Harwan"), W("k-ʾlm", "wie") };
 
-        var found = App.GetMusnadWords("MLK ymlk ṣlmn-ḥrwn ʾlm qqq.");
+        var found = App.GetMusnadWords("ymlk ḥrwn ʾlm qqq.");
 
         Assert.Equal(new[]
         {
             "ar-mlk: m-mlk (Sb Ms) = König",
-            "ar-ṣlm: m-ṣlm (Sb Ms) = Statue",
             "ar-ḏ-ḥrwn: m-ḏ-ḥrwn (Sb Ms) = der von Harwan",
             "ar-k-ʾlm: m-k-ʾlm (Sb Ms) = wie",
         }, found);

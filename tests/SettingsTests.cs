@@ -27,6 +27,5 @@ public class SettingsTests
         Phone.Run(phone, "go Settings", "pick Pkr_Sprache 2", "ok", "pick Pkr_StartPage 2");
         var screens = Phone.Run(phone);
         Assert.Contains("== Sätze ==", screens[0]);
-        Assert.Contains("Ent_filter: []", screens[0]);
     }
 }

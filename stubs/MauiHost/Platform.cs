@@ -112,6 +112,8 @@ static class Platform
     public static void Install(string appData)
     {
         DispatcherProvider.SetCurrent(new HostDispatcher());
+        // As on the phone's main thread, the app's code after an await (a dialog's answer) goes on on this one thread.
+        SynchronizationContext.SetSynchronizationContext(null);
         // MAUI has no public setter for Preferences.Default and FileSystem.Current: set their internal
         // default implementation by reflection.
         typeof(Preferences).GetField("defaultImplementation", BindingFlags.NonPublic | BindingFlags.Static)
