@@ -115,8 +115,9 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
     /// <summary>A page's controls by their field names: the x:Name of a XAML page, the fields of a page built in code.</summary>
     static Dictionary<Element, string> Names(Page page) => page.GetType()
         .GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-        .Where(f => f.GetValue(page) is Element)
-        .ToDictionary(f => (Element)f.GetValue(page), f => f.Name);
+        .Select(f => (element: f.GetValue(page) as Element, f.Name))
+        .Where(n => n.element != null)
+        .ToDictionary(n => n.element, n => n.Name);
 
     Element Find(string name)
     {
@@ -201,7 +202,6 @@ public sealed class PhoneHost(TextReader input, TextWriter output)
 
     public void Show()
     {
-        Present();
         var page = CurrentPage;
         var rtl = ((IVisualElementController)page).EffectiveFlowDirection.HasFlag(EffectiveFlowDirection.RightToLeft) ? "  [RTL]" : "";
         output.WriteLine($"== {page.Title} =={rtl}");
