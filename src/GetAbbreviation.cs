@@ -19,7 +19,7 @@ namespace M_ArabicMusnad_Dictionary
                     var found = false;
                     foreach (var zeile in tabelle)
                     {
-                        if (zeile.Contains(s))
+                        if (zeile.Split(':')[0].Trim() == s)
                         {
                             var idx = 1;
                             if (App._mySettings.sprache == "de") { idx = 2; }

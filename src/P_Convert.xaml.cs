@@ -70,7 +70,7 @@ namespace M_ArabicMusnad_Dictionary
                 }
                 else
                 {
-                    CharSet? set = charSets.Where(c =>
+                    CharSet? set = charSets?.Where(c =>
                         c.arabic.Contains(ch, StringComparison.InvariantCultureIgnoreCase) ||
                         c.latin.Contains(ch, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
 
