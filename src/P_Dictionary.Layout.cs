@@ -82,7 +82,7 @@ public partial class P_Dictionary : ContentPage
                 if (DeviceInfo.Current.Platform == DevicePlatform.WinUI)
                 {
 
-                        ColumnWidth_m = 1.5 * (double)(6.0 / 12.0);
+                        ColumnWidth_m = 1.5 * (6.0 / 12.0);
                         ColumnWidth_Details = 1;
 
                 }
@@ -301,19 +301,19 @@ public partial class P_Dictionary : ContentPage
         VerticalStackLayout verticalStackLayout = new VerticalStackLayout();
         AddDetailsSwipes(verticalStackLayout);
 
-        Label label_type = new Label
+        Label label_meaning = new Label
         {
             FontSize = 21,
             Margin = new Thickness(5, 20, 5, 0)
         };
-        label_type.SetDynamicResource(VisualElement.StyleProperty, "ListItemDetailTextStyle");
-        label_type.SetBinding(VisualElement.FlowDirectionProperty, new Binding(".", converter: (IValueConverter)AppResource("setFlowDirection")));
-        MultiBinding wtype = new MultiBinding { Converter = (IMultiValueConverter)AppResource("LocalWord") };
-        wtype.Bindings.Add(new Binding("arabic"));
-        wtype.Bindings.Add(new Binding("german"));
-        wtype.Bindings.Add(new Binding("english"));
-        label_type.SetBinding(Label.TextProperty, wtype);
-        verticalStackLayout.Children.Add(label_type);
+        label_meaning.SetDynamicResource(VisualElement.StyleProperty, "ListItemDetailTextStyle");
+        label_meaning.SetBinding(VisualElement.FlowDirectionProperty, new Binding(".", converter: (IValueConverter)AppResource("setFlowDirection")));
+        MultiBinding meaning = new MultiBinding { Converter = (IMultiValueConverter)AppResource("LocalWord") };
+        meaning.Bindings.Add(new Binding("arabic"));
+        meaning.Bindings.Add(new Binding("german"));
+        meaning.Bindings.Add(new Binding("english"));
+        label_meaning.SetBinding(Label.TextProperty, meaning);
+        verticalStackLayout.Children.Add(label_meaning);
 
         Grid grid2 = new Grid
         {
@@ -323,7 +323,7 @@ public partial class P_Dictionary : ContentPage
             Margin = new Thickness(6, 7, 8, 0)
         };
 
-        label_type = new Label
+        Label label_type = new Label
         {
             FontSize = 12,
             Margin = new Thickness(0, 0, 5, 0)
@@ -332,15 +332,15 @@ public partial class P_Dictionary : ContentPage
         Grid.SetColumn(label_type, 0);
         grid2.Children.Add(label_type);
 
-        label_type = new Label
+        Label label_typeNames = new Label
         {
             FontSize = 12,
             LineBreakMode = LineBreakMode.WordWrap
         };
-        label_type.SetBinding(Label.TextProperty, new Binding("type", converter: wordTypeConverter));
-        label_type.SetBinding(VisualElement.FlowDirectionProperty, new Binding(".", converter: (IValueConverter)AppResource("setFlowDirection")));
-        Grid.SetColumn(label_type, 1);
-        grid2.Children.Add(label_type);
+        label_typeNames.SetBinding(Label.TextProperty, new Binding("type", converter: wordTypeConverter));
+        label_typeNames.SetBinding(VisualElement.FlowDirectionProperty, new Binding(".", converter: (IValueConverter)AppResource("setFlowDirection")));
+        Grid.SetColumn(label_typeNames, 1);
+        grid2.Children.Add(label_typeNames);
         verticalStackLayout.Children.Add(grid2);
 
         VerticalStackLayout abbreVWord_Erklaerung = new VerticalStackLayout
@@ -348,7 +348,7 @@ public partial class P_Dictionary : ContentPage
             Margin = new Thickness(0, 5, 5, 10)
         };
 
-        Label labelType = new Label
+        Label label_varOfWord = new Label
         {
             Margin = new Thickness(0, 25, 0, 0),
             HorizontalTextAlignment = TextAlignment.Center
@@ -391,12 +391,12 @@ public partial class P_Dictionary : ContentPage
         };
         span.SetBinding(Span.TextProperty, new Binding("gender", converter: abbrevsConverter));
         formattedString_varOfWord.Spans.Add(span);
-        labelType.FormattedText = formattedString_varOfWord;
+        label_varOfWord.FormattedText = formattedString_varOfWord;
 
-        abbreVWord_Erklaerung.Children.Add(labelType);
+        abbreVWord_Erklaerung.Children.Add(label_varOfWord);
         verticalStackLayout.Children.Add(abbreVWord_Erklaerung);
 
-        Label labelOfMaindWord = new Label
+        Label label_mainWord = new Label
         {
             FontSize = 17,
             LineHeight = 1.2,
@@ -412,29 +412,29 @@ public partial class P_Dictionary : ContentPage
         span = new Span { FontAttributes = FontAttributes.Bold };
         span.SetBinding(Span.TextProperty, "mainWordLt");
         formattedStringOfWord.Spans.Add(span);
-        labelOfMaindWord.FormattedText = formattedStringOfWord;
+        label_mainWord.FormattedText = formattedStringOfWord;
 
-        verticalStackLayout.Children.Add(labelOfMaindWord);
+        verticalStackLayout.Children.Add(label_mainWord);
 
-        label_type = new Label
+        Label label_more = new Label
         {
             HorizontalOptions = LayoutOptions.EndAndExpand,
             FontSize = 15,
             LineHeight = 1,
             Margin = new Thickness(5, 10, 5, 0)
         };
-        label_type.SetBinding(Label.TextProperty, "more");
-        verticalStackLayout.Children.Add(label_type);
+        label_more.SetBinding(Label.TextProperty, "more");
+        verticalStackLayout.Children.Add(label_more);
 
-        label_type = new Label
+        Label label_example = new Label
         {
             HorizontalOptions = LayoutOptions.EndAndExpand,
             FontSize = Device.GetNamedSize(NamedSize.Medium, typeof(Label)),
             LineHeight = 1,
             Margin = new Thickness(5, 12, 5, 0)
         };
-        label_type.SetBinding(Label.TextProperty, "example");
-        verticalStackLayout.Children.Add(label_type);
+        label_example.SetBinding(Label.TextProperty, "example");
+        verticalStackLayout.Children.Add(label_example);
 
         scrollView.Content = verticalStackLayout;
         SLY_Details.Children.Add(scrollView);
@@ -567,19 +567,19 @@ public partial class P_Dictionary : ContentPage
         Content = Grd_Page;
 
         NameScope pageScope = new NameScope();
-        ColV_Dictionary.ItemTemplate = new DataTemplate(() => new ab(new object[] { grid_Menue, Grd_Menue, Grd_Page, this }, pageScope).LoadDataTemplate());
+        ColV_Dictionary.ItemTemplate = new DataTemplate(() => new WordTemplate(new object[] { grid_Menue, Grd_Menue, Grd_Page, this }, pageScope).LoadDataTemplate());
     }
 
-    private sealed partial class ab
+    private sealed partial class WordTemplate
     {
         private readonly object[] parentValues;
-        private readonly NameScope _scope273, _scope267, _scope203, _scope199, _scope18, _scope0;
+        private readonly NameScope pageScope;
 
         // parentValues: the list's ancestors up to the page, innermost first; the outer name scopes are all the page's.
-        internal ab(object[] parentValues, NameScope pageScope)
+        internal WordTemplate(object[] parentValues, NameScope pageScope)
         {
             this.parentValues = parentValues;
-            _scope273 = _scope267 = _scope203 = _scope199 = _scope18 = _scope0 = pageScope;
+            this.pageScope = pageScope;
         }
     }
 
