@@ -13,7 +13,7 @@ namespace M_ArabicMusnad_Dictionary
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             if (value is null) { return value; }
-            string val = (string)value.ToString();
+            string val = value.ToString();
             string hints = "";
             List<char> ch = new List<char>();
             foreach(char c in val)

@@ -13,7 +13,6 @@ namespace M_ArabicMusnad_Dictionary
             }
 
             string[] splited=value.ToString().Split('\\');
-            string retval = "";
 
             string text = App._mySettings.sprache switch
             {
@@ -21,13 +20,12 @@ namespace M_ArabicMusnad_Dictionary
                 "de" => GetText(splited,1),
                 _ => splited[0],
             };
-            retval= text;
-        
-            if(string.IsNullOrEmpty(retval))
+
+            if(string.IsNullOrEmpty(text))
             {
                 return splited[0];
             }
-            return retval;
+            return text;
         }
 
         private string GetText(string[] splited, int idx)

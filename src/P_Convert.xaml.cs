@@ -57,7 +57,7 @@ namespace M_ArabicMusnad_Dictionary
             while (enumerator.MoveNext())
                 list.Add(enumerator.Current.ToString());
 
-            List<string> extraChars = new List<string>(6)
+            List<string> extraChars = new List<string>
             {" ", "\n", "ـ", "(", ")", "-"};
 
             foreach (string ch in list)
@@ -92,7 +92,7 @@ namespace M_ArabicMusnad_Dictionary
                 await DisplayAlert(App.GetResxText("warning"), App.GetResxText("analyzeError") + "\n   " + err, App.GetResxText("ok"));
 
 
-            List<Sentence> sentences = new List<Sentence>(1);
+            List<Sentence> sentences = new List<Sentence>();
             sentences.Add(new Sentence() { musnad = output, musnadAr = arabic, musnadLt = latin });
             await this.Navigation.PushAsync(new P_SentenceDetails(0, sentences));
 

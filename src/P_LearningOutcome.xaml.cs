@@ -50,7 +50,7 @@ public partial class P_LearningOutcome : ContentPage
         if (answer)
         {
             quizDaten = new List<LernElement>();
-            Preferences.Default.Set("gefragt", JsonSerializer.Serialize(quizDaten, (JsonSerializerOptions)null));
+            Preferences.Default.Set("gefragt", JsonSerializer.Serialize(quizDaten));
             P_Quiz._quizDaten = null;
             await Shell.Current.GoToAsync($"///Quiz");
         }

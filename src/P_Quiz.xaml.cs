@@ -148,7 +148,7 @@ public partial class P_Quiz : ContentPage
 	}
     private async void Btn_Help_Clicked(object sender, EventArgs e)
     {
-        P_Help._idx = Convert.ToInt32((sender as ToolbarItem).ClassId.ToString());
+        P_Help._idx = Convert.ToInt32((sender as ToolbarItem).ClassId);
         await Shell.Current.GoToAsync("///Help");
     }
     private async void CView_Antworten_SelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -23,10 +23,7 @@ namespace M_ArabicMusnad_Dictionary {
             var sMeanings = App.GetMusnadWords((this.BindingContext as Sentence)!.musnadLt);
 
             for (int i = 0; i < sMeanings.Count; i++) {
-                var st = sMeanings[i];
-                var step = GetGrammer(st, "(", ")");
-
-                sMeanings[i] = step;
+                sMeanings[i] = GetGrammer(sMeanings[i], "(", ")");
             }
 
             ColV_SignMeanings.ItemsSource = sMeanings;

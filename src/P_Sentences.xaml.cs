@@ -65,16 +65,16 @@ public partial class P_Sentences : ContentPage
         string msg = "";
         if (_sortRef)
         {
-            ColV_Sentences.ItemsSource = App._sentences.OrderBy((Sentence x) => x.musnad.Length).ToList();
+            ColV_Sentences.ItemsSource = App._sentences.OrderBy(x => x.musnad.Length).ToList();
             msg = App.GetResxText("sortLength");
         }
         else
         {
-            ColV_Sentences.ItemsSource = App._sentences.OrderBy((Sentence x) => x.reference).ToList();
+            ColV_Sentences.ItemsSource = App._sentences.OrderBy(x => x.reference).ToList();
             msg = App.GetResxText("sortReference");
         }
         ToolTipProperties.SetText(Btn_Sort, msg);
-        await DisplayAlert("...", msg, App.GetResxText("ok"), M_ArabicMusnad_Dictionary.App.SetFlowDirection());
+        await DisplayAlert("...", msg, App.GetResxText("ok"), App.SetFlowDirection());
     }
     #endregion
 }
